@@ -26,13 +26,14 @@ namespace GlobalIndex.Services.SearchService
         static IEnumerable<string[]> Match(string all, string phrase, string any, string exclude,
             CustomList<string> scope, CustomList<string> markets, string company)
         {
+            string[] allWords = Words(all), anyWords = Words(any), excluded = Words(exclude);
             return Items.Where(item =>
             {
                 var words = Words(Text(item));
-                return Words(all).All(words.Contains)
+                return allWords.All(words.Contains)
                     && (string.IsNullOrEmpty(phrase) || Text(item).IndexOf(phrase, StringComparison.OrdinalIgnoreCase) >= 0)
-                    && (Words(any).Length == 0 || Words(any).Any(words.Contains))
-                    && !Words(exclude).Any(words.Contains)
+                    && (anyWords.Length == 0 || anyWords.Any(words.Contains))
+                    && !excluded.Any(words.Contains)
                     && In(scope, item[1]) && In(markets, item[10])
                     && (string.IsNullOrEmpty(company) || company == item[11]);
             });
