@@ -43,7 +43,7 @@ namespace GlobalIndex.Services.SearchService
         {
             var matches = Match(parameter.AllWords2Search, parameter.ExactPhrase2Search, parameter.OneOrMoreWords2Search,
                 parameter.WordsToExclude2Search, parameter.Scope, parameter.Markets, parameter.CompanyCode).ToList();
-            var asked = Words(parameter.AllWords2Search + " " + parameter.ExactPhrase2Search + " " + parameter.OneOrMoreWords2Search);
+            var asked = Words(parameter.AllWords2Search + " " + parameter.ExactPhrase2Search + " " + parameter.OneOrMoreWords2Search).Distinct().ToArray();
             var result = new GlobalIndexSearchResultDataContract { TotalResults = matches.Count };
             for (int i = Math.Max(parameter.StartIdx ?? 0, 0); i <= (parameter.EndIdx ?? matches.Count - 1) && i < matches.Count; i++)
             {
@@ -52,7 +52,7 @@ namespace GlobalIndex.Services.SearchService
                 {
                     NieId = f[0], NieClassName = f[1], Package = f[2], Reference = f[3], Description = f[4], CreationDate = f[5],
                     Type = f[6], State = f[7], SystemId = f[8], UserResponsible = f[9],
-                    Score = asked.Distinct().Count(Words(Text(f)).Contains)
+                    Score = asked.Count(Words(Text(f)).Contains)
                 });
             }
             return result;
